@@ -7,7 +7,7 @@ using SOLLATRA.CommonGUILib;
 namespace Example
 {
     /// <summary>
-    /// A button sized to its caption; a click opens a popup while the form stays usable.
+    /// A button sized to its caption; a click opens a popup on its own thread.
     /// </summary>
     static class Program
     {
