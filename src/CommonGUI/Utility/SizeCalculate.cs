@@ -13,8 +13,7 @@ namespace CommonGUI.Utility
         {
             try
             {
-                SizeF textSize;
-                textSize = graphics.MeasureString(strControl, stringFont);
+                SizeF textSize = graphics.MeasureString(strControl, stringFont);
                 // The measured width is truncated before comparing, so 80.6 against 80 keeps 80
                 // rather than growing.
                 if (controlSize.Width < (int)textSize.Width)
